@@ -17,22 +17,6 @@ namespace Tests
             Assert.Equal("", Tools.GetMD5HashFromFile(path));
         }
 
-        static ListView ShownList(Form form, params int[] selected)
-        {
-            ListView list = new ListView { View = View.Details };
-            for (int r = 0; r < 4; r++)
-            {
-                ListViewItem item = new ListViewItem(new[] { "t" + r, "a" + r, "b" + r, "c" + r });
-                item.ImageIndex = r;
-                list.Items.Add(item);
-            }
-            form.Controls.Add(list);
-            form.Show();
-            foreach (int i in selected)
-                list.Items[i].Selected = true;
-            return list;
-        }
-
         static string Row(ListViewItem item)
         {
             return item.Text + item.ImageIndex + item.SubItems[1].Text + item.SubItems[2].Text + item.SubItems[3].Text;
@@ -43,7 +27,13 @@ namespace Tests
         {
             using (Form form = new Form())
             {
-                ListView list = ShownList(form, 1, 2);
+                ListView list = new ListView { View = View.Details };
+                for (int r = 0; r < 4; r++)
+                    list.Items.Add(new ListViewItem(new[] { "t" + r, "a" + r, "b" + r, "c" + r }) { ImageIndex = r });
+                form.Controls.Add(list);
+                form.Show();
+                list.Items[1].Selected = true;
+                list.Items[2].Selected = true;
                 Tools.ListUpDown(list);
                 Assert.Equal(new[] { "t01a1b1c1", "t12a2b2c2", "t20a0b0c0", "t33a3b3c3" }, new[] { Row(list.Items[0]), Row(list.Items[1]), Row(list.Items[2]), Row(list.Items[3]) });
                 Assert.Empty(list.SelectedItems);
