@@ -15,8 +15,8 @@ namespace ToolsLibrary
             // than an exception, so callers must check for it.
             try
             {
-                System.IO.StreamReader file = new System.IO.StreamReader(fileName);
-                System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                using System.IO.StreamReader file = new System.IO.StreamReader(fileName);
+                using System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file.BaseStream);
                 file.Dispose();
                 StringBuilder ret = new StringBuilder();
@@ -85,7 +85,7 @@ namespace ToolsLibrary
         {
             try
             {
-                System.Diagnostics.Process pro = new System.Diagnostics.Process();
+                using System.Diagnostics.Process pro = new System.Diagnostics.Process();
                 pro.StartInfo.UseShellExecute = false;
                 pro.StartInfo.FileName = adress;
                 pro.StartInfo.Arguments = par;
@@ -110,7 +110,7 @@ namespace ToolsLibrary
         {
             try
             {
-                System.Diagnostics.Process pro = new System.Diagnostics.Process();
+                using System.Diagnostics.Process pro = new System.Diagnostics.Process();
                 pro.StartInfo.UseShellExecute = shellexecute;
                 pro.StartInfo.FileName = adress;
                 pro.Start();
