@@ -37,13 +37,13 @@ namespace ToolsLibrary
         //list up down
         public static void ListUpDown(ListView list, bool updown = true)
         {
-            int go = -1;
-            int last = 0;
+            int step = -1;
+            int edge = 0;
 
             if (!updown)
             {
-                go = 1;
-                last = list.Items.Count - 1;
+                step = 1;
+                edge = list.Items.Count - 1;
             }
 
             for (int n = 0; n < list.SelectedItems.Count; n++)
@@ -54,26 +54,26 @@ namespace ToolsLibrary
                 int i = updown ? n : list.SelectedItems.Count - 1 - n;
                 // A row already at the edge stays put, and the rows beside it inside the same
                 // selection still swap with it as usual.
-                if (list.SelectedItems[i].Index != last)
+                if (list.SelectedItems[i].Index != edge)
                 {
-                    int num;
-                    string num2, num3, num4;
-                    num = list.SelectedItems[i].ImageIndex;
+                    int imageIndex;
+                    string text1, text2, text3;
+                    imageIndex = list.SelectedItems[i].ImageIndex;
                     // Only the image index and sub-items 1 to 3 are swapped, so every row needs at
                     // least four columns; item text and sub-item 0 stay where they are.
-                    num2 = list.SelectedItems[i].SubItems[1].Text;
-                    num3 = list.SelectedItems[i].SubItems[2].Text;
-                    num4 = list.SelectedItems[i].SubItems[3].Text;
+                    text1 = list.SelectedItems[i].SubItems[1].Text;
+                    text2 = list.SelectedItems[i].SubItems[2].Text;
+                    text3 = list.SelectedItems[i].SubItems[3].Text;
 
-                    list.SelectedItems[i].ImageIndex = list.Items[list.SelectedItems[i].Index + go].ImageIndex;
-                    list.SelectedItems[i].SubItems[1].Text = list.Items[list.SelectedItems[i].Index + go].SubItems[1].Text;
-                    list.SelectedItems[i].SubItems[2].Text = list.Items[list.SelectedItems[i].Index + go].SubItems[2].Text;
-                    list.SelectedItems[i].SubItems[3].Text = list.Items[list.SelectedItems[i].Index + go].SubItems[3].Text;
+                    list.SelectedItems[i].ImageIndex = list.Items[list.SelectedItems[i].Index + step].ImageIndex;
+                    list.SelectedItems[i].SubItems[1].Text = list.Items[list.SelectedItems[i].Index + step].SubItems[1].Text;
+                    list.SelectedItems[i].SubItems[2].Text = list.Items[list.SelectedItems[i].Index + step].SubItems[2].Text;
+                    list.SelectedItems[i].SubItems[3].Text = list.Items[list.SelectedItems[i].Index + step].SubItems[3].Text;
 
-                    list.Items[list.SelectedItems[i].Index + go].ImageIndex = num;
-                    list.Items[list.SelectedItems[i].Index + go].SubItems[1].Text = num2;
-                    list.Items[list.SelectedItems[i].Index + go].SubItems[2].Text = num3;
-                    list.Items[list.SelectedItems[i].Index + go].SubItems[3].Text = num4;
+                    list.Items[list.SelectedItems[i].Index + step].ImageIndex = imageIndex;
+                    list.Items[list.SelectedItems[i].Index + step].SubItems[1].Text = text1;
+                    list.Items[list.SelectedItems[i].Index + step].SubItems[2].Text = text2;
+                    list.Items[list.SelectedItems[i].Index + step].SubItems[3].Text = text3;
                 }
             }
             // Clearing the selection means a repeated call does not move the same rows again.
