@@ -35,7 +35,7 @@ namespace FastColoredTextBoxNS
         //given the language, convert the letter to its mapped letter
         public char Convert(string inputLanguage, char v)
         {
-            // Any culture or character without a mapping, including a null culture name, falls
+            // Any culture or character without a mapping falls
             // back to the typed character unchanged.
             if (!_data.ContainsKey(inputLanguage)) { return v; } //if we don't have the culture return the input val
             KeyboardMappingLanguage kml = _data[inputLanguage];
